@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class RotateCamera : MonoBehaviour 
+{
+	public static float turnSpeed;
+}

@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class Tests
+{
+	static void Check (string commands, params string[] patterns)
+	{
+		StringWriter printed = new();
+		Console.SetOut(printed);
+		Program.Build();
+		foreach(string command in commands.Split(','))
+			Program.Run(command);
+		foreach(string pattern in patterns)
+			Assert.Matches(pattern, printed.ToString());
+	}
+
+	[Theory]
+	[InlineData("playBtn OnClick", "hide mainMenuPanel\nshow levelSelectPanel")]
+	[InlineData("optionsBtn OnClick", "hide mainMenuPanel\nshow optionMenuPanel")]
+	[InlineData("mainMenuBtn OnClick", "hide optionMenuPanel\nshow mainMenuPanel")]
+	[InlineData("leaderboardBtn OnClick", "hide mainMenuPanel\nshow commingSoon")]
+	[InlineData("shareBtn OnClick,commingSoon OnClick", "hide commingSoon\nshow mainMenuPanel")]
+	[InlineData("exitBtn OnClick", "hide mainMenuPanel\nshow exitDialouge\nad stand-in")]
+	[InlineData("exitCancelBtn OnClick", "show mainMenuPanel\nhide exitDialouge")]
+	public void MenuNavigation (string commands, string printed) => Check(commands, printed);
+
+	[Theory]
+	[InlineData("soliderBtn", 1)]
+	[InlineData("leiBtn", 2)]
+	public void LevelChoice (string button, int level)
+	{
+		Check(button + " OnClick", "load level Demo");
+		Assert.Equal(level, PlayerPrefs.GetInt("level"));
+	}
+
+	[Fact]
+	public void TickQuits () => Check("tickBtn OnClick", "quit");
+
+	[Fact]
+	public void ClickSounds () => Check("musicOn OnClick", "sound tap\nsound s\nMusic on clicked");
+}
