@@ -40,4 +40,16 @@ public class Tests
 
 	[Fact]
 	public void ClickSounds () => Check("musicOn OnClick", "sound tap\nsound s\nMusic on clicked");
+
+	[Theory]
+	[InlineData("0.5", "turn 9 .* 0.5\n$")]
+	[InlineData("0", "turn 5 .* 0.1\n$")]
+	public void LookSensitivity (string sliderValue, string printed) => Check("senstivitySlider OnSenstivityChange " + sliderValue + ",senstivitySlider Start", "slider 0.333\n", printed);
+
+	[Fact]
+	public void MouseTurnsCamera ()
+	{
+		Check("mouse 2");
+		Assert.Equal(2 * RotateCamera.turnSpeed, Camera.main.transform.yaw);
+	}
 }
