@@ -52,4 +52,12 @@ public class Tests
 		Check("mouse 2");
 		Assert.Equal(2 * RotateCamera.turnSpeed, Camera.main.transform.yaw);
 	}
+
+	[Fact]
+	public void BinocularsZoom () => Check("binocularsBtn OnClick,binocularsBtn OnClick", "show binocularsScreen\nhide fireBtn\nhide scopeBtn\nfov 20 ", "hide binocularsScreen\nshow fireBtn\nshow scopeBtn\nfov 80 ");
+
+	[Theory]
+	[InlineData("mouse 0")]
+	[InlineData("mouse 0,mouse 2")]
+	public void Rangefinder (string commands) => Check(commands, "distance 98 M slider 0.333\n$");
 }
