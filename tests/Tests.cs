@@ -60,4 +60,7 @@ public class Tests
 	[InlineData("mouse 0")]
 	[InlineData("mouse 0,mouse 2")]
 	public void Rangefinder (string commands) => Check(commands, "distance 98 M slider 0.333\n$");
+
+	[Fact]
+	public void EscapePauses () => Check("mouse 0,key Escape,mouse 2", "yaw 0 time 1 ", "hide gamePlayPanel\nshow exitDialoguePanel\n", "yaw 0 time 0 [^\n]*\n$");
 }
