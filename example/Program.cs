@@ -53,9 +53,9 @@ public static class Program
 			Send(script, "Start");
 	}
 
-	static void Send (MonoBehaviour script, string message, params object[] number)
+	static void Send (MonoBehaviour script, string message, params object[] arguments)
 	{
-		script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, number);
+		script.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, arguments);
 	}
 
 	public static void Run (string line)
