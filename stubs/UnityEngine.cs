@@ -78,6 +78,7 @@ public static class Physics
 		{
 			Vector3 toCentre = sphere.transform.position - origin;
 			float along = Vector3.Dot(toCentre, direction);
+			// NaN when the ray passes the sphere by
 			float distance = along - MathF.Sqrt(sphere.radius * sphere.radius - toCentre.LengthSquared() + along * along);
 			if(distance >= 0 && distance < nearest)
 			{
