@@ -7,7 +7,6 @@ public class SenstivityHandler : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		// value is nonzero here, so this is 4 + value; slider 0.5 gives value 5 and turnSpeed 9.
 		float currentSenstivityValue = PlayerPrefs.GetFloat("SenstivityValue", 0.333f);
 		senstivitySlider.GetComponent<UISlider>().sliderValue =  currentSenstivityValue;
 	}
@@ -26,15 +25,14 @@ public class SenstivityHandler : MonoBehaviour
 
 	    	value = sliderValue * 10;
 
-	    	RotateCamera.turnSpeed = ((float)((value*4/value)+value));
+	    	RotateCamera.turnSpeed = 4 + value;
 		}
 		else
 		{
 
-			float val = 1;
 			PlayerPrefs.SetFloat("SenstivityValue", 0.1f);
 
-	    	RotateCamera.turnSpeed = ((float)((val*4/val)+val));
+	    	RotateCamera.turnSpeed = 5;
 
 		}
 	}
