@@ -18,8 +18,7 @@ public class binocularsClick : MonoBehaviour
 		if(Physics.Raycast(Camera.main.transform.position,Camera.main.transform.forward,out hit))
 		{
 			dis = Vector3.Distance(Camera.main.transform.position,hit.point);
-			string s = dis.ToString() + " M";
-			distanceMeter.GetComponent<UILabel>().text =s;
+			distanceMeter.GetComponent<UILabel>().text = dis + " M";
 		}
 	}
 
